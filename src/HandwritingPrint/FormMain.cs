@@ -137,7 +137,7 @@ namespace HandwritingPrint
             this.PictureBoxHand.Image = imgAfter;
 
             //プリント画像を保持する
-            m_clsCommon.SaveJpeg(imgAfter, m_strWorkPath + "\\" + "Gray.jpeg");
+            m_clsCommon.SaveJpeg(imgAfter, Path.Combine(m_strWorkPath, "Gray.jpeg"));
 
             //プリントページビューの記載
             this.PictureBoxPre.Image = Image.FromFile(tbOrgFile.Text);
@@ -305,7 +305,7 @@ namespace HandwritingPrint
 
             //プリント画像を保持する
 
-            m_clsCommon.SaveJpeg(imgAfter1, m_strWorkPath + "\\PickOut.JPG");
+            m_clsCommon.SaveJpeg(imgAfter1, Path.Combine(m_strWorkPath, "PickOut.JPG"));
         }
 
         private void btnComposePrint_Click(object sender, EventArgs e)
@@ -323,6 +323,13 @@ namespace HandwritingPrint
             frm.SetImage(PictureBoxPre.Image, PictureBoxHand.Image);
 
             frm.Show();
+
+            //合成画像を印刷する
+            m_imgCompose = (Bitmap)frm.PictureBoxCompose.Image;
+            if (printDialogGray.ShowDialog() == DialogResult.OK)
+            {
+                printDocumentGray.Print();
+            }
 
         }
 
