@@ -199,7 +199,7 @@ namespace HandwritingPrint
             // 
             // OpenFileDialogOrg
             // 
-            this.OpenFileDialogOrg.Filter = "画像ファイル(*.jpeg;*.jpg)|*.jpeg;*.jpg|すべてのファイル(*.*)|*.*\";";
+            this.OpenFileDialogOrg.Filter = "画像ファイル(*.jpeg;*.jpg)|*.jpeg;*.jpg|すべてのファイル(*.*)|*.*";
             this.OpenFileDialogOrg.Title = "オリジナルの画像を選択してください";
             // 
             // lblOrgFile
@@ -213,7 +213,7 @@ namespace HandwritingPrint
             // 
             // OpenFileDialogGray
             // 
-            this.OpenFileDialogGray.Filter = "画像ファイル(*.jpeg;*.jpg)|*.jpeg;*.jpg|すべてのファイル(*.*)|*.*\";";
+            this.OpenFileDialogGray.Filter = "画像ファイル(*.jpeg;*.jpg)|*.jpeg;*.jpg|すべてのファイル(*.*)|*.*";
             this.OpenFileDialogGray.Title = "手書き合成の画像を選択してください";
             // 
             // lblHand
