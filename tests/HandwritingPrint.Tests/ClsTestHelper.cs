@@ -24,11 +24,11 @@ namespace HandwritingPrint.Tests
             return strPath;
         }
 
-        //ボタンのクリックと同じくハンドラを呼ぶ
-        public static void Click(FormMain frm, String strHandler)
+        //ボタンのクリック（またはイベント）と同じくハンドラを呼ぶ
+        public static void Click(FormMain frm, String strHandler, EventArgs e = null)
         {
             typeof(FormMain).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(frm, new object[] { frm, EventArgs.Empty });
+                .Invoke(frm, new object[] { frm, e ?? EventArgs.Empty });
         }
 
         //一色の画像を作り、左の列から順に aryColumns の色で塗ってPNGで保存する

@@ -39,8 +39,7 @@ namespace HandwritingPrint.Tests
                 frm.tbGrayFile.Text = "hand.png";
                 frm.TrackBarGray.Value = 150;
                 frm.TrackBarCompose.Value = 70;
-                typeof(FormMain).GetMethod("FormMain_FormClosed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(frm, new object[] { frm, new FormClosedEventArgs(CloseReason.UserClosing) });
+                ClsTestHelper.Click(frm, "FormMain_FormClosed", new FormClosedEventArgs(CloseReason.UserClosing));
             }
 
             using (FormMain frm = new FormMain())
