@@ -196,13 +196,13 @@ namespace HandwritingPrint
 
             //印刷幅を決め、印刷高さを計算
             int iDrawWidth = iWidth - 100;
-            int iDrawHegiht = PictureBoxHand.Image.Height * (iDrawWidth * 100 / PictureBoxHand.Image.Width) / 100;
+            int iDrawHeight = PictureBoxHand.Image.Height * (iDrawWidth * 100 / PictureBoxHand.Image.Width) / 100;
 
             //印刷開始位置を計算
             int iDrawLeft = (iWidth - iDrawWidth) / 2;
-            int iDrawTop = (iHeight - iDrawHegiht) / 2;
+            int iDrawTop = (iHeight - iDrawHeight) / 2;
 
-            e.Graphics.DrawImage(PictureBoxHand.Image, iDrawLeft, iDrawTop, iDrawWidth, iDrawHegiht);
+            e.Graphics.DrawImage(PictureBoxHand.Image, iDrawLeft, iDrawTop, iDrawWidth, iDrawHeight);
 
             //補足：
             //すべての印刷するイメージ情報を入れてからの実施
