@@ -152,7 +152,7 @@ namespace HandwritingPrint
             {
                 PictureBoxPre.Location = new Point(30, 250);
                 PictureBoxPre.Width = (iSideMargin - 60 - 30) / 2;
-                PictureBoxPre.Height = img.Height * (PictureBoxPre.Width * 100 / img.Width) / 100; ;
+                PictureBoxPre.Height = img.Height * (PictureBoxPre.Width * 100 / img.Width) / 100;
 
                 PictureBoxHand.Location = new Point(30 + PictureBoxPre.Width + 30, 250);
                 PictureBoxHand.Width = PictureBoxPre.Width;
@@ -164,7 +164,7 @@ namespace HandwritingPrint
             {
                 PictureBoxPre.Location = new Point(30, 250);
                 PictureBoxPre.Height = (iBottomMargin - 250 - 35) / 2;
-                PictureBoxPre.Width = img.Width * (PictureBoxPre.Height * 100 / img.Height) / 100; ;
+                PictureBoxPre.Width = img.Width * (PictureBoxPre.Height * 100 / img.Height) / 100;
 
                 PictureBoxHand.Location = new Point(30, 250 + PictureBoxPre.Height + 30);
                 PictureBoxHand.Width = PictureBoxPre.Width;
