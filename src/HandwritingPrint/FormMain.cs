@@ -287,10 +287,10 @@ namespace HandwritingPrint
                 //白色を含む色を画像（Gray画像）の不透化する
                 if ((iGray > iBri1) && (R - iBri2 <= G && G <= R + iBri2 && G - iBri2 <= B && B <= G + iBri2))
                 {
-                    pixels[i] = (byte)(0);
-                    pixels[i + 1] = (byte)(0);
-                    pixels[i + 2] = (byte)(0);
-                    pixels[i + 3] = (byte)(0);
+                    pixels[i] = 0;
+                    pixels[i + 1] = 0;
+                    pixels[i + 2] = 0;
+                    pixels[i + 3] = 0;
                 }
             }
 
