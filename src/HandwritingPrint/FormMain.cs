@@ -278,9 +278,9 @@ namespace HandwritingPrint
             for (int i = 0; i < iSize; i += 4)
             {
                 //RGBを求める
-                R = pixels[i];
+                B = pixels[i];
                 G = pixels[i + 1];
-                B = pixels[i + 2];
+                R = pixels[i + 2];
 
                 iGray = (R + G + B) / 3;
 
