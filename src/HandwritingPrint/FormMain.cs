@@ -241,18 +241,18 @@ namespace HandwritingPrint
             //PictureBoxのサイズ調整
             ChgPicBoxSize(PictureBoxPre.Image);
 
-            //原画像の取得
-            Bitmap imgOrg1 = new Bitmap(tbGrayFile.Text);
+            //手書き画像の取得
+            Bitmap imgGray = new Bitmap(tbGrayFile.Text);
 
             //複製用の画像
-            Bitmap imgAfter1 = new Bitmap(imgOrg1.Width, imgOrg1.Height);
+            Bitmap imgAfter = new Bitmap(imgGray.Width, imgGray.Height);
 
             //画像全体を指定して画像をロックする
-            BitmapData bmData1 = imgOrg1.LockBits(new Rectangle(0, 0, imgOrg1.Width, imgOrg1.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            BitmapData bmData2 = imgAfter1.LockBits(new Rectangle(0, 0, imgAfter1.Width, imgAfter1.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            BitmapData bmData1 = imgGray.LockBits(new Rectangle(0, 0, imgGray.Width, imgGray.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            BitmapData bmData2 = imgAfter.LockBits(new Rectangle(0, 0, imgAfter.Width, imgAfter.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
 
             //ロックした画像をコピーして配列に入れていく
-            int iSize = imgOrg1.Width * imgOrg1.Height * 4;
+            int iSize = imgGray.Width * imgGray.Height * 4;
 
             //画素を並べた配列を作る
             byte[] pixels = new byte[iSize];
@@ -298,14 +298,14 @@ namespace HandwritingPrint
             Marshal.Copy(pixels, 0, bmData2.Scan0, pixels.Length);
 
             // ロックを解除する
-            imgOrg1.UnlockBits(bmData1);
-            imgAfter1.UnlockBits(bmData2);
+            imgGray.UnlockBits(bmData1);
+            imgAfter.UnlockBits(bmData2);
 
-            PictureBoxHand.Image = imgAfter1;
+            PictureBoxHand.Image = imgAfter;
 
             //プリント画像を保持する
 
-            m_clsCommon.SaveJpeg(imgAfter1, Path.Combine(m_strWorkPath, "PickOut.JPG"));
+            m_clsCommon.SaveJpeg(imgAfter, Path.Combine(m_strWorkPath, "PickOut.JPG"));
         }
 
         private void btnComposePrint_Click(object sender, EventArgs e)
