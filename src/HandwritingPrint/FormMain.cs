@@ -267,12 +267,12 @@ namespace HandwritingPrint
             int iGray = 0;
 
             //つまみ値（色合い）
-            int iBri1 = TrackBarGray.Value;
+            int iBri = TrackBarGray.Value;
 
             //つまみ値（手書き合成）
-            int iBri2 = TrackBarCompose.Value;
+            int iCompose = TrackBarCompose.Value;
 
-            Console.WriteLine(iBri2);
+            Console.WriteLine(iCompose);
 
             //下限値を超えている場合、白色として描写（データを抜いていく）
             for (int i = 0; i < iSize; i += 4)
@@ -285,7 +285,7 @@ namespace HandwritingPrint
                 iGray = (R + G + B) / 3;
 
                 //白色を含む色を画像（Gray画像）の不透化する
-                if ((iGray > iBri1) && (R - iBri2 <= G && G <= R + iBri2 && G - iBri2 <= B && B <= G + iBri2))
+                if ((iGray > iBri) && (R - iCompose <= G && G <= R + iCompose && G - iCompose <= B && B <= G + iCompose))
                 {
                     pixels[i] = 0;
                     pixels[i + 1] = 0;
